@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ItemTrangTriScript : MonoBehaviour 
+{
+
+    public int ID;
+
+    public void setData()
+    {
+        this.gameObject.SetActive(true);
+    }
+}
