@@ -101,7 +101,7 @@ public class SubScript : MonoBehaviour
             case 2:
                 SubSPDuong(1, 1);
                 SubThuHoach(0, 2, 1);
-                SubSPGiaSuc(1, 2, 1);
+                SubSPGiaSuc(1, 2, 2);
                 break;
             default:
                 break;
@@ -113,7 +113,7 @@ public class SubScript : MonoBehaviour
         switch (id)
         {
             case 0:
-                SubThuHoach(1, 2, 1);
+                SubThuHoach(1, 2, 0);
                 break;
 
             case 1:
@@ -208,8 +208,12 @@ public class SubScript : MonoBehaviour
     /// </summary>
     public void SubThuHoach(int id, int sl, int pos)
     {
-        setVisible();
-        // setVisible runs first, so a pos 0 call on its own leaves a single ingredient shown.
+        // setVisible runs first for slots 0 and 1, so a pos 0 call on its own leaves a single
+        // ingredient shown, and a slot 2 call keeps slot 1.
+        if (pos == 0 || pos == 1)
+        {
+            setVisible();
+        }
         if (pos == 0)
         {
             item.GetComponent<SpriteRenderer>().sprite = ThuHoachScript.ListThuHoach.ThuHoachSprites[id];
@@ -258,7 +262,10 @@ public class SubScript : MonoBehaviour
     public void SubSPGiaSuc(int id, int sl, int pos)
     {
         // Same slot rules as SubThuHoach, with sprites from SPGiaSucSprites.
-        setVisible();
+        if (pos == 0 || pos == 1)
+        {
+            setVisible();
+        }
         if (pos == 0)
         {
             item.GetComponent<SpriteRenderer>().sprite = ThuHoachScript.ListThuHoach.SPGiaSucSprites[id];
