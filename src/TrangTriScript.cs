@@ -58,6 +58,10 @@ public class TrangTriScript : MonoBehaviour
             // Drops the trailing '@' so splitting yields entries only.
             PlayerPrefs.SetString("ListTrangTri", s.Substring(0,s.Length - 1));
         }
+        else
+        {
+            PlayerPrefs.SetString("ListTrangTri", s);
+        }
     }
 	// Update is called once per frame
 	void Update () 

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Collections;
 
 
 public class UnityAndroidPlugin : MonoBehaviour
@@ -65,7 +66,7 @@ public class UnityAndroidPlugin : MonoBehaviour
         // same file that path points at.
         string path = System.IO.Path.Combine(Application.persistentDataPath, "Screenshot.png");
         Application.CaptureScreenshot("Screenshot.png");
-        _android.CallStatic("ShareImage", path);
+        StartCoroutine(CallStaticNextFrame("ShareImage", path));
     }
 
     public void CallShareImageAndText()
@@ -75,7 +76,14 @@ public class UnityAndroidPlugin : MonoBehaviour
         string httpurl = "Let's play now, and get something new! http://mp3.zing.vn/bai-hat/Hon-Que-Hien-Thuc/ZW60O0Z0.html";
 
         string title = "Game hay!";
-        _android.CallStatic("ShareImageAndText", title, httpurl, filename);
+        StartCoroutine(CallStaticNextFrame("ShareImageAndText", title, httpurl, filename));
+    }
+
+    // CaptureScreenshot writes the file at the end of the frame, so a share waits for the next one.
+    IEnumerator CallStaticNextFrame(string methodName, params object[] args)
+    {
+        yield return null;
+        _android.CallStatic(methodName, args);
     }
 
     public void RateApp()

@@ -115,6 +115,18 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool started;
+        static List<System.Collections.IEnumerator> coroutines = new List<System.Collections.IEnumerator>();
+
+        /// <summary>
+        /// Runs the routine up to its first yield; each yield waits for the next frame's Update.
+        /// </summary>
+        public void StartCoroutine(System.Collections.IEnumerator routine)
+        {
+            if (routine.MoveNext())
+            {
+                coroutines.Add(routine);
+            }
+        }
 
         internal void Send(string method)
         {
@@ -128,11 +140,13 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Runs one frame of deltaTime seconds: Start on each shown script that has not started,
-        /// then Update on each shown script that has.
+        /// Ends the frame before: writes the screenshots asked for in it. Then runs one frame of
+        /// deltaTime seconds: Start on each shown script that has not started, Update on each
+        /// shown script that has, then the coroutines that yielded before.
         /// </summary>
         public static void RunFrame(float deltaTime)
         {
+            Application.WriteScreenshots();
             Time.deltaTime = deltaTime;
             foreach (var b in Shown().Where(b => !b.started))
             {
@@ -142,6 +156,13 @@ namespace UnityEngine
             foreach (var b in Shown().Where(b => b.started))
             {
                 b.Send("Update");
+            }
+            foreach (var routine in coroutines.ToArray())
+            {
+                if (!routine.MoveNext())
+                {
+                    coroutines.Remove(routine);
+                }
             }
         }
     }
@@ -240,9 +261,23 @@ namespace UnityEngine
             get { return Directory.GetCurrentDirectory(); }
         }
 
+        static List<string> screenshots = new List<string>();
+
+        /// <summary>
+        /// The file is written at the end of the frame, as an empty file.
+        /// </summary>
         public static void CaptureScreenshot(string filename)
         {
-            File.WriteAllBytes(Path.Combine(persistentDataPath, filename), new byte[0]);
+            screenshots.Add(Path.Combine(persistentDataPath, filename));
+        }
+
+        internal static void WriteScreenshots()
+        {
+            foreach (var path in screenshots)
+            {
+                File.WriteAllBytes(path, new byte[0]);
+            }
+            screenshots.Clear();
         }
     }
 

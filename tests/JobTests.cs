@@ -124,6 +124,9 @@ public class JobTests
         PlayerPrefs.SetString("ListTrangTri", "");
         TrangTriScript.mList.SaveData();
         Assert.Equal(saved, PlayerPrefs.GetString("ListTrangTri"));
+        TrangTriScript.ListMay.Clear();
+        TrangTriScript.mList.SaveData();
+        Assert.Equal("", PlayerPrefs.GetString("ListTrangTri"));
 
         Start();
         Assert.Empty(TrangTriScript.ListMay);
@@ -168,7 +171,10 @@ public class JobTests
         Start();
         var plugin = Find("IdtvPlugin").GetComponent<UnityAndroidPlugin>();
         plugin.CallShareImage();
+        plugin.CallShareImageAndText();
         plugin.ShowBanner();
+        // The shares go out in the next frame, once the screenshot is written.
+        MonoBehaviour.RunFrame(0);
         Assert.True(File.Exists(screenshot));
         const string java = "com.idtv.androidunity.MainActivity.";
         Assert.Equal(new[]
@@ -177,8 +183,9 @@ public class JobTests
             java + "SetBannerType(False)",
             java + "SetPosition(False)",
             java + "Load()",
-            java + "ShareImage(\"" + screenshot + "\")",
             java + "ShowBannerAds()",
+            java + "ShareImage(\"" + screenshot + "\")",
+            java + "ShareImageAndText(\"Game hay!\", \"Let's play now, and get something new! http://mp3.zing.vn/bai-hat/Hon-Que-Hien-Thuc/ZW60O0Z0.html\", \"" + screenshot + "\")",
         }, log.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
     }
 }
