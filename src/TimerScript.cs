@@ -50,8 +50,7 @@ public class TimerScript : MonoBehaviour
     {
         // Truncates to whole seconds with no zero padding, so 3725 gives "1:2:5".
         int i = (int)t;
-        string s = string.Empty + (i / 3600 % 60) + ":" + (i / 60 % 60) + ":" + (i % 60);
-        return s;
+        return string.Empty + (i / 3600 % 60) + ":" + (i / 60 % 60) + ":" + (i % 60);
     }
 
     public void setText(Vector3 pos, string t)
