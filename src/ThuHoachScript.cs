@@ -93,7 +93,7 @@ public class ThuHoachScript : MonoBehaviour
             case 8:
                 return sl * PriceBapRang[id];
             case 9: // ao len
-                return sl * PriceAoLen[id]; // ao len
+                return sl * PriceAoLen[id];
 
             default:
                 return 0;
